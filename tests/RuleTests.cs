@@ -12,10 +12,12 @@ namespace ShardsMessages.Tests
 		[Fact]
 		public void DefaultsLeftOffTheWireReadAsTheInitializers()
 		{
+			// A zero speed, as for a rooted mobile, is sent and not read back as the initializer.
 			var mobile = RoundTrip(new MobileEntity { MoveSpeedFeetPerSecond = 0, MaxMoveSpeedModifier = 0 });
-			Assert.Equal((4f, 1f), (mobile.MoveSpeedFeetPerSecond, mobile.MaxMoveSpeedModifier));
+			Assert.Equal((0f, 0f), (mobile.MoveSpeedFeetPerSecond, mobile.MaxMoveSpeedModifier));
 			var position = RoundTrip(new MobilePositionEntity { Path = new CoreUtil.ShardEngineMath.Vec3[0], MoveSpeedModifier = 0 });
-			Assert.Equal((1f, MobileFrozenState.None), (position.MoveSpeedModifier, position.FrozenState));
+			Assert.Equal((0f, MobileFrozenState.None), (position.MoveSpeedModifier, position.FrozenState));
+			Assert.Equal(1f, RoundTrip(new MobilePositionEntity { Path = new CoreUtil.ShardEngineMath.Vec3[0] }).MoveSpeedModifier);
 			Assert.Equal(1.0, RoundTrip(new ImageFormat { Opacity = 0 }).Opacity);
 			Assert.Equal(-1, RoundTrip(new DynamicWindowFormat { ForceDepth = 0 }).ForceDepth);
 			Assert.Equal("", RoundTrip(new ButtonFormat { Text = null }).Text);

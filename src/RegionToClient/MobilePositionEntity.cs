@@ -37,6 +37,7 @@ namespace ShardsMessages.RegionToClient
         /// equal to the field's default when writing.
         /// </summary>
         [ProtoBuf.ProtoMember(6)]
+        [System.ComponentModel.DefaultValue(1.0f)]
         public float MoveSpeedModifier = 1.0f;
 
         /// <summary>
