@@ -611,7 +611,7 @@ namespace ShardsMessages.RegionToClient
 			// Int32, UInt64, Single, Boolean, String and Double map directly to registered
 			// wrappers. Other primitive codes such as Int64 or UInt32 fall through to the
 			// reflective default branch.
-			switch (Type.GetTypeCode(value.GetType()))
+			switch (Type.GetTypeCode(t))
 			{
 				case TypeCode.Int32:
 					return Create((int)value);
