@@ -395,6 +395,10 @@ namespace ShardsMessages.RegionToClient
 		[ProtoMember(407)] public string IconObjectColor; // Optional, for when a specific color Object Ids is required
 		[ProtoMember(408)] public int IconObjectHue;
 		[ProtoMember(409)] public string Command;
+		/// <summary>
+		/// The object the action is used on. It is 64 bits wide, unlike the 32-bit ClientId on
+		/// entities.
+		/// </summary>
 		[ProtoMember(410)] public ulong TargetObj;
 		[ProtoMember(411)] public bool Enabled;
 		[ProtoMember(412)] public bool Locked; // used for item use actions: item is in a locked slot
@@ -447,10 +451,6 @@ namespace ShardsMessages.RegionToClient
 		[ProtoMember(2)] public string SpriteName;
 		[ProtoMember(3)] public Vec2 IconLocation;
 		[ProtoMember(4)] public string Tooltip;
-		/// <summary>
-		/// The object the action is used on. It is 64 bits wide, unlike the 32-bit ClientId on
-		/// entities.
-		/// </summary>
 		[ProtoMember(5)] public double Width;
 		[ProtoMember(6)] public double Height;
 	}
